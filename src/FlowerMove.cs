@@ -26,8 +26,8 @@ public class FlowerMove : MonoBehaviour
 	{
 
 		if (movetime == 0f && move) {
-			// The int overload of Random.Range excludes its upper bound, so this yields 0 to 7.
-			_switching = Random.Range (0, 8);
+			// The int overload of Random.Range excludes its upper bound, so this yields 0 to 8.
+			_switching = Random.Range (0, 9);
 			movetime = 1f;
 			move = false;
 		}
